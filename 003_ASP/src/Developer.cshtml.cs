@@ -314,7 +314,9 @@ WriteLiteral("\r\n\t\t\t</td>\r\n\t\t\t<td style=\"width: 7%;\">\r\n\t\t\t\t");
                     ProjectId = Model.ProjectId,
                     MilestoneId = Model.MilestoneId,
                     SubProjectParentCaseId = Model.SubProjectParentCaseId,
-                    HasEstimate = false
+                    HasEstimate = false,
+                    HasChildren = false,
+                    Status = FogBugzPd.Core.FogBugzApi.Enums.CaseStatus.Active
                 }, new { target = "_blank" }));
 
             

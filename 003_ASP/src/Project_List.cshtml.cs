@@ -34,7 +34,7 @@ namespace ASP
     using System.Web.WebPages;
     using FogBugzPd.Core;
     using FogBugzPd.Web;
-    using FogLampz;
+    
     
     #line 5 "..\..\Views\Project\List.cshtml"
     using fbx = FogBugzPd.Web.FormExtensions;

@@ -12,7 +12,7 @@ namespace ErrorLog.ApiClient
     public class ErrorLogClient
     {
         public event EventHandler<AddingErrorEventArgs> AddingError;
-        private static readonly ErrorLogClient Current = new ErrorLogClient();
+        public static readonly ErrorLogClient Current = new ErrorLogClient();
         private ServiceClient _clientErrorLogApi;
         private readonly ErrorLogClientConfig _config;
 

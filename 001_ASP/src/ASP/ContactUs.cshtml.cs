@@ -89,7 +89,7 @@ namespace ASP
     
     using System.Security.Cryptography;
     
-    using Dynamite.Extensions;
+    
     
     #line 6 "..\..\Views\Home\ContactUs.cshtml"
     using FogBugzPd.Web;

@@ -91,7 +91,7 @@ namespace ASP
     
     using System.Security.Cryptography;
     
-    using Dynamite.Extensions;
+    
     
     #line 6 "..\..\Views\Home\Environment.cshtml"
     using FogBugzPd.Web;

@@ -12,7 +12,16 @@ namespace ErrorLog.ApiClient.Util
     {
         public static string GetRawRequest(this OperationContext context)
         {
-            return context.RequestContext.RequestMessage.ToString();
+            var message = context.RequestContext.RequestMessage;
+            try
+            {
+                return message.ToString();
+            }
+            catch (InvalidOperationException)
+            {
+                // Mono's dispatcher has read the body before the operation runs: only the headers are left to show.
+                return "Action: " + message.Headers.Action + ", To: " + message.Headers.To;
+            }
         }
 
         public static string GetSessionId(this OperationContext context)
