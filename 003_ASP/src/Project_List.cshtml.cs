@@ -35,7 +35,6 @@ namespace ASP
     using FogBugzPd.Core;
     using FogBugzPd.Web;
     
-    
     #line 5 "..\..\Views\Project\List.cshtml"
     using fbx = FogBugzPd.Web.FormExtensions;
     

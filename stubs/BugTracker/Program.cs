@@ -112,7 +112,6 @@ static class Program
             case "ixFixFor": return new XElement(col, (int)c.Attribute("milestone"));
             case "sPersonAssignedTo": return new XElement(col, (string)c.Attribute("assignedto"));
             case "ixStatus": return new XElement(col, (int)c.Attribute("status"));
-            case "sStatus": return new XElement(col, (string)StatusOf(c).Attribute("name"));
             case "fOpen": return new XElement(col, (bool)c.Attribute("open"));
             case "hrsCurrEst": return new XElement(col, (decimal)c.Attribute("estimate"));
             case "hrsElapsed": return new XElement(col, (decimal)c.Attribute("elapsed"));
@@ -143,7 +142,7 @@ static class Program
     /// <summary>
     /// Cases that meet every term of the query. A term is axis:value or axis:"value", and a leading '-' negates it.
     /// Axes: project, milestone, ancestor (a case id), assignedto, status (active, resolved, closed, open), ixstatus,
-    /// hasestimate and haschildren (yes, no), tag.
+    /// hasestimate and haschildren (yes, no).
     /// </summary>
     static List<XElement> Search(string q)
     {
@@ -168,7 +167,6 @@ static class Program
             case "ixstatus": return (string)c.Attribute("status") == value;
             case "hasestimate": return ((decimal)c.Attribute("estimate") > 0) == (value == "yes");
             case "haschildren": return Children(c).Any() == (value == "yes");
-            case "tag": return ((string)c.Attribute("tags")).Split(',').Contains(value, StringComparer.OrdinalIgnoreCase);
             case "status":
                 switch (value.ToLowerInvariant())
                 {

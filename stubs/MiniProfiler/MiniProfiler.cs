@@ -8,7 +8,7 @@ namespace StackExchange.Profiling
     {
         public static IHtmlString RenderIncludes()
         {
-            return UI.MiniProfilerHandler.RenderIncludes(null);
+            return UI.MiniProfilerHandler.RenderIncludes();
         }
     }
 }
@@ -17,10 +17,10 @@ namespace StackExchange.Profiling.UI
 {
     public static class MiniProfilerHandler
     {
-        /// <summary>The script includes of a running profiler's results: none when none runs.</summary>
-        public static IHtmlString RenderIncludes(object profiler)
+        /// <summary>The script includes of a running profiler's results: none, as no profiler runs.</summary>
+        public static IHtmlString RenderIncludes()
         {
-            return new HtmlString(profiler == null ? string.Empty : "<script async src=\"/mini-profiler-resources/includes.js\"></script>");
+            return new HtmlString(string.Empty);
         }
     }
 }

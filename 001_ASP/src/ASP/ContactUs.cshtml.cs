@@ -90,7 +90,6 @@ namespace ASP
     using System.Security.Cryptography;
     
     
-    
     #line 6 "..\..\Views\Home\ContactUs.cshtml"
     using FogBugzPd.Web;
     

@@ -92,7 +92,6 @@ namespace ASP
     using System.Security.Cryptography;
     
     
-    
     #line 6 "..\..\Views\Home\Environment.cshtml"
     using FogBugzPd.Web;
     

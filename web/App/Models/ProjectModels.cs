@@ -103,7 +103,7 @@ namespace FogBugzPd.Web.Models.Project
         public static CaseStats Compute(string person, ICollection<Case> cases, ICollection<int> resolvedStatusIds, int verifiedStatusId)
         {
             var statuses = cases.Select(c => c.GetStatus(resolvedStatusIds, verifiedStatusId)).ToList();
-            var active = cases.Where(c => c.GetStatus(resolvedStatusIds, verifiedStatusId) == CaseStatus.Active).ToList();
+            var active = cases.Where((c, i) => statuses[i] == CaseStatus.Active).ToList();
             return new CaseStats
             {
                 Person = person,
