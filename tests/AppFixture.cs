@@ -43,6 +43,18 @@ namespace Tests
             get { var file = Path.Combine(Root, ".run", "errors.log"); return File.Exists(file) ? File.ReadAllText(file) : ""; }
         }
 
+        /// <summary>The last error record that holds the marker, waited for: the client sends on a thread of its own.</summary>
+        public static string RecordOf(string marker)
+        {
+            var log = ErrorLogText;
+            for (var i = 0; i < 100 && log.IndexOf(marker) < 0; i++) { System.Threading.Thread.Sleep(100); log = ErrorLogText; }
+            var at = log.LastIndexOf(marker);
+            Assert.True(at >= 0, "no record with " + marker);
+            var start = log.LastIndexOf("=== ", at);
+            var end = log.IndexOf("=== ", at);
+            return end < 0 ? log.Substring(start) : log.Substring(start, end - start);
+        }
+
         public static HttpClient Client()
         {
             return new HttpClient(new HttpClientHandler { CookieContainer = new CookieContainer() }) { BaseAddress = new Uri(Url) };

@@ -42,16 +42,6 @@ namespace Tests
 
         private static string Marker() { return Guid.NewGuid().ToString("N"); }
 
-        private static string RecordOf(string marker)
-        {
-            var log = ErrorLogText;
-            var at = log.IndexOf(marker);
-            Assert.True(at >= 0, "no record with " + marker);
-            var start = log.LastIndexOf("=== ", at);
-            var end = log.IndexOf("=== ", at);
-            return end < 0 ? log.Substring(start) : log.Substring(start, end - start);
-        }
-
         private static int FreePort()
         {
             var listener = new TcpListener(IPAddress.Loopback, 0);
@@ -121,8 +111,16 @@ namespace Tests
                 Assert.Null(seen);
 
                 ErrorLogClient.Config.WebServiceUrl = "http://127.0.0.1:" + FreePort() + "/closed";
-                Assert.Throws<EndpointNotFoundException>(() => ErrorLogClient.AddErrorAsync(new Exception("closed port")));
+                ErrorLogClient.AddErrorAsync(new Exception("closed port"));
                 Assert.Equal("closed port", seen.ErrorMessage);
+
+                var silent = new TcpListener(IPAddress.Loopback, 0);
+                silent.Start();
+                ErrorLogClient.Config.WebServiceUrl = "http://" + silent.LocalEndpoint + "/silent";
+                var watch = System.Diagnostics.Stopwatch.StartNew();
+                ErrorLogClient.AddErrorAsync(new Exception("silent service"));
+                Assert.True(watch.ElapsedMilliseconds < 1000, "the caller waited for the service");
+                silent.Stop();
 
                 var marker = Marker();
                 ErrorLogClient.Config.WebServiceUrl = Service;

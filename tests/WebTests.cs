@@ -163,11 +163,12 @@ namespace Tests
             const string Firefox = "Mozilla/5.0 (Windows; U; Windows NT 6.0; en-US; rv:1.9.0.1) Gecko/2008070208 Firefox/3.0.1";
             var client = Client();
             client.DefaultRequestHeaders.Add("User-Agent", Firefox);
-            var response = client.GetAsync("/Home/TestException").Result;
+            var marker = System.Guid.NewGuid().ToString("N");
+            var response = client.GetAsync("/Home/TestException?" + marker).Result;
             Assert.Equal(HttpStatusCode.InternalServerError, response.StatusCode);
             Assert.Contains("Sorry, an error occurred while processing your request.", Text(response));
 
-            var record = ErrorLogText.Substring(ErrorLogText.LastIndexOf("=== AddErrorOneWay"));
+            var record = RecordOf(marker);
             Assert.Contains("Type: WebSiteError", record);
             Assert.Contains("Url: http://127.0.0.1:8700/Home/TestException", record);
             Assert.Contains("UserAgent: " + Firefox, record);

@@ -4,6 +4,7 @@ using System.Web;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
 using System.Collections.Generic;
+using System.Threading;
 using ErrorLog.ApiClient.ApiServiceReference;
 using ErrorLog.ApiClient.Util;
 
@@ -92,6 +93,8 @@ namespace ErrorLog.ApiClient
         /// </summary>
         private void SetupServiceClient()
         {
+            if (_clientErrorLogApi != null)
+                _clientErrorLogApi.Abort();
             if (string.IsNullOrEmpty(_config.WebServiceUrl))
             {
                 _clientErrorLogApi = null;
@@ -212,7 +215,16 @@ namespace ErrorLog.ApiClient
                 ApiKey = _config.ApiKey,
                 Error = error
             };
-            _clientErrorLogApi.AddErrorOneWay(addErrorRq);
+            if (_clientErrorLogApi.State == CommunicationState.Faulted)
+                SetupServiceClient();
+            var client = _clientErrorLogApi;
+            // Sent on a thread of its own, so the caller neither waits for the service nor gets its transport errors;
+            // a foreground thread, so a program that ends right after still sends it.
+            new Thread(() =>
+            {
+                try { client.AddErrorOneWay(addErrorRq); }
+                catch (Exception) { }
+            }).Start();
         }
         #endregion
 

@@ -44,7 +44,7 @@ namespace ErrorLog.ApiClient.Util
 
         public static DictionaryItem[] GetCookies(this OperationContext context)
         {
-            HttpRequestMessageProperty messageProperty = (HttpRequestMessageProperty)OperationContext.Current.IncomingMessageProperties[HttpRequestMessageProperty.Name];
+            HttpRequestMessageProperty messageProperty = (HttpRequestMessageProperty)context.IncomingMessageProperties[HttpRequestMessageProperty.Name];
             string cookieValue = messageProperty.Headers[HttpRequestHeader.Cookie];
 
             List<DictionaryItem> cookies = new List<DictionaryItem>();
