@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Web;
 using System.ServiceModel;
-using System.ServiceModel.Channels;
 using System.Collections.Generic;
 using System.Threading;
 using ErrorLog.ApiClient.ApiServiceReference;
@@ -60,12 +59,11 @@ namespace ErrorLog.ApiClient
             if (!Current.IsApiAvailable())
                 return;
 
-            var convertToDictionaryItem = customDataItems
-                .Select(i => new DictionaryItem {Key = i.Key, Value = i.Value});
-            var convertedCustomDataItems = convertToDictionaryItem.ToArray();
+            var convertedCustomDataItems = customDataItems
+                .Select(i => new DictionaryItem {Key = i.Key, Value = i.Value})
+                .ToArray();
 
-            var envType = EnvironmentInfo.GetEnvironmentType();
-            switch (envType)
+            switch (EnvironmentInfo.GetEnvironmentType())
             {
                 case EnvironmentType.ExeApplication:
                     Current.AddExecutableErrorAsync(ex, convertedCustomDataItems);
@@ -103,14 +101,12 @@ namespace ErrorLog.ApiClient
             else
             {
                 var binding = new BasicHttpBinding();
-                const int timeout = 5;
-                var span = new TimeSpan(0, 0, timeout);
+                var span = TimeSpan.FromSeconds(5);
                 binding.OpenTimeout = span;
                 binding.CloseTimeout = span;
                 binding.SendTimeout = span;
                 binding.ReceiveTimeout = span;
-                _clientErrorLogApi = new ServiceClient((Binding)binding, new EndpointAddress(_config.WebServiceUrl));
-                return;
+                _clientErrorLogApi = new ServiceClient(binding, new EndpointAddress(_config.WebServiceUrl));
             }
         }
 

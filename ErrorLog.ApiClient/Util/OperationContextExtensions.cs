@@ -36,10 +36,9 @@ namespace ErrorLog.ApiClient.Util
 
         public static string GetClientIp(this OperationContext context)
         {
-            MessageProperties messageProperties = context.IncomingMessageProperties;
-            RemoteEndpointMessageProperty endpointProperty = (RemoteEndpointMessageProperty)messageProperties[RemoteEndpointMessageProperty.Name];
+            RemoteEndpointMessageProperty endpointProperty = (RemoteEndpointMessageProperty)context.IncomingMessageProperties[RemoteEndpointMessageProperty.Name];
 
-             return endpointProperty.Address;
+            return endpointProperty.Address;
         }
 
         public static DictionaryItem[] GetCookies(this OperationContext context)
@@ -69,9 +68,7 @@ namespace ErrorLog.ApiClient.Util
 
         public static DictionaryItem[] GetSessionVariables(this OperationContext context)
         {
-            List<DictionaryItem> sessionVariables = new List<DictionaryItem>();
-
-            return sessionVariables.ToArray();
+            return new DictionaryItem[0];
         }
     }
 }
