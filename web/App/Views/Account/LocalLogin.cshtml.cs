@@ -56,6 +56,4 @@ namespace ASP
         }
     }
 }
-namespace System.Web.WebPages.Instrumentation {
-}
 #pragma warning restore 1591

@@ -108,8 +108,6 @@ namespace ASP
     #line default
     #line hidden
     
-    using System.Web;
-    
     [System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Web.Razor", "1.0.0.0")]
     [System.Web.WebPages.PageVirtualPathAttribute("~/Views/Home/ContactUs.cshtml")]
     [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]

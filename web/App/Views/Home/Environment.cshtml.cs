@@ -114,8 +114,6 @@ namespace ASP
     
     using FogBugzPd.Core.FogBugzApi;
     
-    using System.Web;
-    
     [System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Web.Razor", "1.0.0.0")]
     [System.Web.WebPages.PageVirtualPathAttribute("~/Views/Home/Environment.cshtml")]
     [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
